@@ -1,0 +1,17 @@
+using VELRIVIACommon;
+
+namespace VELRIVIA.BLL.ClientServices
+{
+    public class LoggerDetails
+    {
+        /// <summary>
+        /// Static public method to check if PHI is being logged.
+        /// </summary>
+        /// <returns>Returns true if PHI is being logged</returns>
+        public static bool IsPHIBeingLogged()
+        {
+            VELRIVIALogger logger = VELRIVIALogger.GetInstance();
+            return logger.IsPHIBeingLogged();
+        }
+    }
+}

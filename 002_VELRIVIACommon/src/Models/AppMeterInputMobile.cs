@@ -1,0 +1,41 @@
+using VELRIVIA.Common.Interfaces;
+using Newtonsoft.Json;
+using SQLite;
+using System;
+using System.Diagnostics;
+
+namespace VELRIVIA.Common.Models
+{
+    /// <summary>
+    /// Meter reading entered in the app; Id is local and kept out of JSON.
+    /// </summary>
+    public class AppMeterInputMobile : IReadableInput
+    {
+        [PrimaryKey]
+        [JsonIgnore]
+        public string Id { get; set; } = Guid.NewGuid().ToString();
+
+
+        /// <summary>
+        /// The backing field is hidden in the debugger; the default date means not set.
+        /// </summary>
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private DateTimeOffset inputDate = default(DateTimeOffset);
+        /// <summary>
+        /// Not stored by SQLite; virtual so a subclass can map it.
+        /// </summary>
+        [Ignore]
+        public virtual DateTimeOffset InputDate
+        {
+            get => inputDate;
+            set => inputDate = value;
+        }
+
+        public string MeterId { get; set; }
+
+        public string MeterName { get; set; }
+
+        public decimal Value { get; set; }
+
+    }
+}

@@ -1,0 +1,11 @@
+using VELRIVIA.Common.ModelsAbstractClass;
+
+namespace VELRIVIA.Common.Models
+{
+    /// <summary>
+    /// App report job task over the task type.
+    /// </summary>
+    public class AppWorkReportJobTaskMobile<WorkOrderJobTask> : AppWorkReportJobTasksMobileAbstract<WorkOrderJobTask>
+    {
+    }
+}

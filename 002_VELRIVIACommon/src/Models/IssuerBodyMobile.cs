@@ -1,0 +1,35 @@
+using SQLite;
+using System;
+using Newtonsoft.Json;
+
+namespace VELRIVIA.Common.Models
+{
+    /// <summary>
+    /// Abstract class. Contains mirage properties common to all applications.
+    /// </summary>
+    public abstract class IssuerBodyMobile
+    {
+        #region Properties
+
+        /// <summary>
+        /// Identifier - Local only
+        /// </summary>
+        [PrimaryKey]
+        [JsonIgnore]
+        public string Id { get; set; } = Guid.NewGuid().ToString();
+
+		/// <summary>
+		/// Body identifier
+		/// </summary>
+		[Unique("UnicityIssuerBody")]
+        public string RefBody { get; set; } = string.Empty;
+
+        /// <summary>
+        /// Issuer identifier
+        /// </summary>
+        [JsonIgnore]
+		[Unique("UnicityIssuerBody")]
+		public string RefIssuer { get; set; } = string.Empty;
+        #endregion
+    }
+}

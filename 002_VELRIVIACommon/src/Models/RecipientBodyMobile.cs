@@ -1,0 +1,34 @@
+using SQLite;
+using System;
+using Newtonsoft.Json;
+
+namespace VELRIVIA.Common.Models
+{
+	/// <summary>
+	/// Abstract class. Contains mirage properties common to all applications.
+	/// </summary>
+	public abstract class RecipientBodyMobile
+	{
+        #region Properties
+
+        /// <summary>
+        /// Identifier - Local only
+        /// </summary>
+        [PrimaryKey]
+        [JsonIgnore]
+        public string Id { get; set; } = Guid.NewGuid().ToString();
+
+		/// <summary>
+		/// Body identifier
+		/// </summary>
+		[Unique("UnicityRecipientBody")]
+		public string RefBody { get; set; } = string.Empty;
+
+		/// <summary>
+		/// Recipient identifier
+		/// </summary>
+		[Unique("UnicityRecipientBody")]
+		public string RefRecipient { get; set; } = string.Empty;
+        #endregion
+    }
+}
