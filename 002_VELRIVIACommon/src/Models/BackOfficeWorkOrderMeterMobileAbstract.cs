@@ -15,7 +15,7 @@ namespace VELRIVIA.Common.Models
         /// </summary>
         [JsonIgnore]
         [Indexed]
-		[Unique("MeterAssetUnicity")]
+		[Unique(Name = "MeterAssetUnicity")]
 		public string RefWO { get; set; } = string.Empty;
         #endregion
     }

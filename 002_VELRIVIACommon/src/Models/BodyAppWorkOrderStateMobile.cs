@@ -19,13 +19,13 @@ namespace VELRIVIA.Common.Models
         /// <summary>
         /// Body identifier
         /// </summary>
-        [Unique("BodyAppWorkOrderStateUnique")]
+        [Unique(Name = "BodyAppWorkOrderStateUnique")]
         public string RefBody { get; set; } = string.Empty;
 
         /// <summary>
         /// AppWorkOrderState identifier
         /// </summary>
-        [Unique("BodyAppWorkOrderStateUnique")]
+        [Unique(Name = "BodyAppWorkOrderStateUnique")]
         public string RefState { get; set; } = string.Empty;
         #endregion
     }

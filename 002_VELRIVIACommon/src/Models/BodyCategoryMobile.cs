@@ -19,13 +19,13 @@ namespace VELRIVIA.Common.Models
         /// <summary>
         /// Body identifier
         /// </summary>
-        [Unique("BodyCategoryUnique")]
+        [Unique(Name = "BodyCategoryUnique")]
         public string BodyId { get; set; } = string.Empty;
 
         /// <summary>
         /// Category identifier
         /// </summary>
-        [Unique("BodyCategoryUnique")]
+        [Unique(Name = "BodyCategoryUnique")]
         public string CategoryId { get; set; } = string.Empty;
         #endregion
     }

@@ -19,13 +19,13 @@ namespace VELRIVIA.Common.Models
         /// <summary>
         /// Body identifier
         /// </summary>
-        [Unique("BodyCustomFieldUnique")]
+        [Unique(Name = "BodyCustomFieldUnique")]
         public string RefBody { get; set; } = string.Empty;
 
         /// <summary>
         /// CustomField identifier
         /// </summary>
-        [Unique("BodyCustomFieldUnique")]
+        [Unique(Name = "BodyCustomFieldUnique")]
         public string RefCustomField { get; set; } = string.Empty;
         #endregion
     }

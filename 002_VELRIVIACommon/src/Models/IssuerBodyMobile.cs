@@ -21,14 +21,14 @@ namespace VELRIVIA.Common.Models
 		/// <summary>
 		/// Body identifier
 		/// </summary>
-		[Unique("UnicityIssuerBody")]
+		[Unique(Name = "UnicityIssuerBody")]
         public string RefBody { get; set; } = string.Empty;
 
         /// <summary>
         /// Issuer identifier
         /// </summary>
         [JsonIgnore]
-		[Unique("UnicityIssuerBody")]
+		[Unique(Name = "UnicityIssuerBody")]
 		public string RefIssuer { get; set; } = string.Empty;
         #endregion
     }

@@ -28,7 +28,7 @@ namespace VELRIVIA.Common.Models
         /// <summary>
         /// Asset identifier
         /// </summary>
-        [Unique("MeterAssetUnicity")]
+        [Unique(Name = "MeterAssetUnicity")]
         public string RefAsset { get; set; }
 
         /// <summary>
@@ -39,7 +39,7 @@ namespace VELRIVIA.Common.Models
         /// <summary>
         /// Meter identifier
         /// </summary>
-        [Unique("MeterAssetUnicity")]
+        [Unique(Name = "MeterAssetUnicity")]
         public string RefMeter { get; set; }
 
         /// <summary>

@@ -20,14 +20,14 @@ namespace VELRIVIA.Common.Models
         /// <summary>
         /// Body identifier
         /// </summary>
-        [Unique("UnicityPartBody")]
+        [Unique(Name = "UnicityPartBody")]
 		public string RefBody { get; set; } = string.Empty;
 
         /// <summary>
         /// Part identifier
         /// </summary>
         [JsonIgnore]
-		[Unique("UnicityPartBody")]
+		[Unique(Name = "UnicityPartBody")]
 		public string RefPart { get; set; } = string.Empty;
         #endregion
     }

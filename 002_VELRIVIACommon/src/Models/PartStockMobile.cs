@@ -22,13 +22,13 @@ namespace VELRIVIA.Common.Models
 		/// Part identifier
 		/// </summary>
 		[JsonIgnore]
-		[Unique("UnicityPartStock")]
+		[Unique(Name = "UnicityPartStock")]
 		public string PartId { get; set; } = null;
 
 		/// <summary>
 		/// Store identifier
 		/// </summary>
-		[Unique("UnicityPartStock")]
+		[Unique(Name = "UnicityPartStock")]
 		public string StoreId { get; set; } = string.Empty;
 
 		/// <summary>

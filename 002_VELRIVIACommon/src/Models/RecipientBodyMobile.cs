@@ -21,13 +21,13 @@ namespace VELRIVIA.Common.Models
 		/// <summary>
 		/// Body identifier
 		/// </summary>
-		[Unique("UnicityRecipientBody")]
+		[Unique(Name = "UnicityRecipientBody")]
 		public string RefBody { get; set; } = string.Empty;
 
 		/// <summary>
 		/// Recipient identifier
 		/// </summary>
-		[Unique("UnicityRecipientBody")]
+		[Unique(Name = "UnicityRecipientBody")]
 		public string RefRecipient { get; set; } = string.Empty;
         #endregion
     }

@@ -21,14 +21,14 @@ namespace VELRIVIA.Common.Models
         /// <summary>
         /// Body identifier
         /// </summary>
-        [Unique("UnicityStoreBody")]
+        [Unique(Name = "UnicityStoreBody")]
         public string RefBody { get; set; } = string.Empty;
 
         /// <summary>
         /// Store identifier
         /// </summary>
         [JsonIgnore]
-        [Unique("UnicityStoreBody")]
+        [Unique(Name = "UnicityStoreBody")]
         public string StoreId { get; set; } = string.Empty;
         #endregion
     }

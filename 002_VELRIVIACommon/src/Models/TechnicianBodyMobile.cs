@@ -21,14 +21,14 @@ namespace VELRIVIA.Common.Models
 		/// <summary>
 		/// Body identifier
 		/// </summary>
-		[Unique("UnicityTechnicianBody")]
+		[Unique(Name = "UnicityTechnicianBody")]
         public string RefBody { get; set; } = string.Empty;
 
 		/// <summary>
 		/// Technician identifier
 		/// </summary>
 		[JsonIgnore]
-		[Unique("UnicityTechnicianBody")]
+		[Unique(Name = "UnicityTechnicianBody")]
 		public string RefTechnician { get; set; } = string.Empty;
         #endregion
     }

@@ -20,7 +20,7 @@ namespace VELRIVIA.Common.Models
 		/// </summary>
 		[JsonIgnore]
 		[Indexed]
-		[Unique("MeterAssetUnicity")]
+		[Unique(Name = "MeterAssetUnicity")]
 		public string RefWReqReport { get; set; } = string.Empty;
         #endregion
     }
