@@ -27,15 +27,15 @@ namespace VELRIVIA.BLL.ClientServices
         void Initialize(string sRules);
 
         void InspectApplication(IntPtr hWnd, FieldType nFieldType);
-        string get_ProcessName();
-        string get_ClassName();
+        string ProcessName { get; }
+        string ClassName { get; }
         bool IsKnownEMR();
-        string get_MRN();
-        string get_VisitID();
-        string get_Facility();
+        string MRN { get; }
+        string VisitID { get; }
+        string Facility { get; }
         string get_PatientName();
-        string get_PatientFirstName();
-        string get_PatientLastName();
+        string PatientFirstName { get; }
+        string PatientLastName { get; }
         /// <summary>
         /// Returns whether a match was found; resultStr holds the matched text.
         /// </summary>
