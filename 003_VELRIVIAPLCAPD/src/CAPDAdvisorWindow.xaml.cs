@@ -917,15 +917,15 @@ namespace VELRIVIA.PL.CAPD
                     _enableCapd = true;
                     StateChanged(CAPDState.READY, 0);
                     break;
-                case ApplicationState.ERROR_ENABLING_CAPD:
+                case ApplicationState.CAPD_FAULT:
                     VELRIVIALogger.GetInstance().ErrorFormat(_moduleName, _className, "Event - Frontend application state is ERROR_ENABLING_CAPD");
                     _enableCapd = false;
-                    StateChanged(CAPDState.FAILED, 0);
+                    StateChanged(CAPDState.FAULT, 0);
                     break;
                 // Any state not listed is treated like an enabling failure.
                 default:
                     _enableCapd = false;
-                    StateChanged(CAPDState.FAILED, 0);
+                    StateChanged(CAPDState.FAULT, 0);
                     VELRIVIALogger.GetInstance().ErrorFormat(_moduleName, _className, "Event - Frontend application state is Unknown('{0}')", state.ToString());
                     break;
             }
@@ -995,7 +995,7 @@ namespace VELRIVIA.PL.CAPD
         public void Log(LogLevel logLevel, string module, string message, string className, string methodName, int lineNumber, bool bPHI = false)
         {
             // logging common part
-            CLogger.GetInstance().Log(logLevel, module, message, className, methodName, lineNumber, bPHI);
+            VELRIVIALogger.GetInstance().Log(logLevel, module, message, className, methodName, lineNumber, bPHI);
         }
 
         #region Docking logic

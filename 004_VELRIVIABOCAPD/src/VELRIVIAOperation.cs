@@ -16,6 +16,8 @@ namespace VELRIVIA.BO.CAPD
         VELRIVIA_QueuedRunAdvr,
         VELRIVIA_CapdState,
         VELRIVIA_StartAutoProc,
-        VELRIVIA_DoAutoProc
+        VELRIVIA_DoAutoProc,
+        Manual,
+        CAPDSetPatientContext
     };
 }

@@ -14,10 +14,12 @@ namespace VELRIVIA.BLL.ClientServices.Tests
         static readonly string Self = Process.GetCurrentProcess().ProcessName;
         readonly string _dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
         Form _window;
+        Process _ehr;
 
         public void Dispose()
         {
             _window?.Dispose();
+            if (_ehr != null) { _ehr.Kill(); _ehr.WaitForExit(); }
             Directory.Delete(_dir, true);
         }
 
@@ -43,6 +45,24 @@ namespace VELRIVIA.BLL.ClientServices.Tests
             _window.Show();
             for (int i = 0; i < 10; i++) { Application.DoEvents(); Thread.Sleep(20); }
             return _window.Handle;
+        }
+
+        /// <summary>
+        /// Starts an EHR: a small program compiled here that shows a window, run by a copy of the
+        /// mono runtime that bears the EHR's process name.
+        /// </summary>
+        IntPtr StartEhr(string processName)
+        {
+            string exe = Path.Combine(_dir, "ehr.exe"), runtime = Path.Combine(_dir, processName);
+            File.Copy("/usr/bin/mono-sgen", runtime);
+            Process.Start("chmod", "+x \"" + runtime + "\"").WaitForExit();
+            var parameters = new CompilerParameters(new[] { "System.dll", "System.Windows.Forms.dll", "System.Drawing.dll" }, exe) { GenerateExecutable = true };
+            CompilerResults compiled = CodeDomProvider.CreateProvider("CSharp").CompileAssemblyFromSource(parameters,
+                "class P { static void Main() { var f = new System.Windows.Forms.Form { Text = \"EHR\" }; f.Show();" +
+                " System.Windows.Forms.Application.DoEvents(); System.Console.WriteLine(f.Handle); System.Console.In.ReadLine(); } }");
+            Assert.Empty(compiled.Errors);
+            _ehr = Process.Start(new ProcessStartInfo(runtime, "\"" + exe + "\"") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardInput = true });
+            return new IntPtr(long.Parse(_ehr.StandardOutput.ReadLine()));
         }
 
         [Fact]
@@ -96,12 +116,12 @@ namespace VELRIVIA.BLL.ClientServices.Tests
             Assert.True(inspector.InitializeEx(new ApplicationInspectorConfig
             {
                 AppInspectorRules = Rules("another-ehr"),
-                EHRiSettings = new EHRiAdapterConfig { AdapterName = Self, ServiceDescriptor = contextFile, EnvironmentID = "test" }
+                EHRiSettings = new EHRiAdapterConfig { AdapterName = "ehrchart", ServiceDescriptor = contextFile, EnvironmentID = "test" }
             }));
             Assert.True(inspector.EHRiInitialized);
             Assert.True(inspector.EhriEnabled);
 
-            IntPtr hWnd = ShowWindow("EHR window without rules");
+            IntPtr hWnd = StartEhr("ehrchart");
             inspector.InspectApplication(hWnd);
             ApplicationDetails details = inspector.ApplicationDetails;
             Assert.True(details.SupportsEHRi);
@@ -138,30 +158,11 @@ namespace VELRIVIA.BLL.ClientServices.Tests
             }));
             Assert.False(inspector.EHRiInitialized);
 
-            // A window of a process named like a versioned EHR: a small program compiled here, run
-            // by a copy of the mono runtime that bears the EHR's name.
-            string exe = Path.Combine(_dir, "ehr.exe"), runtime = Path.Combine(_dir, "epic2017");
-            File.Copy("/usr/bin/mono-sgen", runtime);
-            Process.Start("chmod", "+x \"" + runtime + "\"").WaitForExit();
-            var parameters = new CompilerParameters(new[] { "System.dll", "System.Windows.Forms.dll", "System.Drawing.dll" }, exe) { GenerateExecutable = true };
-            CompilerResults compiled = CodeDomProvider.CreateProvider("CSharp").CompileAssemblyFromSource(parameters,
-                "class P { static void Main() { var f = new System.Windows.Forms.Form { Text = \"EHR\" }; f.Show();" +
-                " System.Windows.Forms.Application.DoEvents(); System.Console.WriteLine(f.Handle); System.Console.In.ReadLine(); } }");
-            Assert.Empty(compiled.Errors);
-            var ehr = Process.Start(new ProcessStartInfo(runtime, "\"" + exe + "\"") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardInput = true });
-            try
-            {
-                var hWnd = new IntPtr(long.Parse(ehr.StandardOutput.ReadLine()));
-                inspector.InspectApplication(hWnd);
+            inspector.InspectApplication(StartEhr("epic2017"));
 
-                Assert.True(inspector.EHRiInitialized);
-                Assert.True(inspector.ApplicationDetails.SupportsEHRi);
-                Assert.Equal("555", inspector.ApplicationDetails.PatientContext.MRN);
-            }
-            finally
-            {
-                ehr.Kill();
-            }
+            Assert.True(inspector.EHRiInitialized);
+            Assert.True(inspector.ApplicationDetails.SupportsEHRi);
+            Assert.Equal("555", inspector.ApplicationDetails.PatientContext.MRN);
         }
 
         [Fact]

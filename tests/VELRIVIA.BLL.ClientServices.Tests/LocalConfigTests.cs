@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using Xunit;
 
@@ -33,7 +32,7 @@ namespace VELRIVIA.BLL.ClientServices.Tests
 <configuration><appSettings>
   <add key=""UseLocalAppInspRuleAndEHRiConfigFile"" value=""true"" />
   <add key=""AppInspRuleAndEHRiConfigFilePath"" value=""" + Path.Combine(dir, "rules.json") + @""" />
-  <add key=""EHRiAdapterName"" value=""" + Process.GetCurrentProcess().ProcessName + @""" />
+  <add key=""EHRiAdapterName"" value=""ehrchart"" />
   <add key=""EHRiEDServiceDescriptor"" value=""" + Path.Combine(dir, "context.json") + @""" />
   <add key=""EHRiEnvironmentID"" value=""test"" />
   <add key=""EHRiMaxPCRetryDuration"" value=""100"" />
