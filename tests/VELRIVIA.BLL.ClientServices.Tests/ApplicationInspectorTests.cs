@@ -65,6 +65,18 @@ namespace VELRIVIA.BLL.ClientServices.Tests
             return new IntPtr(long.Parse(_ehr.StandardOutput.ReadLine()));
         }
 
+        ApplicationInspector InitializeWithEHRi(string adapterName, string contextFile)
+        {
+            WriteContext(contextFile, FullContext);
+            var inspector = new ApplicationInspector();
+            Assert.True(inspector.InitializeEx(new ApplicationInspectorConfig
+            {
+                AppInspectorRules = Rules("another-ehr"),
+                EHRiSettings = new EHRiAdapterConfig { AdapterName = adapterName, ServiceDescriptor = contextFile, EnvironmentID = "test" }
+            }));
+            return inspector;
+        }
+
         [Fact]
         public void RulesWithCommentsGivePatientFieldsFromTheWindowText()
         {
@@ -111,13 +123,7 @@ namespace VELRIVIA.BLL.ClientServices.Tests
         public void EHRiContextGivesPatientVisitAndAuthorAndMrnOnlyContextIsWaitedOn()
         {
             string contextFile = Path.Combine(_dir, "context.json");
-            WriteContext(contextFile, FullContext);
-            var inspector = new ApplicationInspector();
-            Assert.True(inspector.InitializeEx(new ApplicationInspectorConfig
-            {
-                AppInspectorRules = Rules("another-ehr"),
-                EHRiSettings = new EHRiAdapterConfig { AdapterName = "ehrchart", ServiceDescriptor = contextFile, EnvironmentID = "test" }
-            }));
+            ApplicationInspector inspector = InitializeWithEHRi("ehrchart", contextFile);
             Assert.True(inspector.EHRiInitialized);
             Assert.True(inspector.EhriEnabled);
 
@@ -148,14 +154,7 @@ namespace VELRIVIA.BLL.ClientServices.Tests
         [Fact]
         public void GenericStartNameDelaysEHRiUntilAMatchingProcessWindowIsInspected()
         {
-            string contextFile = Path.Combine(_dir, "context.json");
-            WriteContext(contextFile, FullContext);
-            var inspector = new ApplicationInspector();
-            Assert.True(inspector.InitializeEx(new ApplicationInspectorConfig
-            {
-                AppInspectorRules = Rules("another-ehr"),
-                EHRiSettings = new EHRiAdapterConfig { AdapterName = "Epic", ServiceDescriptor = contextFile, EnvironmentID = "test" }
-            }));
+            ApplicationInspector inspector = InitializeWithEHRi("Epic", Path.Combine(_dir, "context.json"));
             Assert.False(inspector.EHRiInitialized);
 
             inspector.InspectApplication(StartEhr("epic2017"));
