@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
+using Newtonsoft.Json;
 using VELRIVIA.BLL.ClientServices;
 using Xunit;
 
@@ -149,6 +150,20 @@ namespace VELRIVIA.BLL.ClientServices.Tests
             later.Join();
             Assert.Equal("777", inspector.ApplicationDetails.PatientContext.MRN);
             Assert.Equal("V2", inspector.ApplicationDetails.PatientContext.VisitID);
+        }
+
+        [Fact]
+        public void RulesEHRiConfigStartsEHRiWhenNoSettingsAreGiven()
+        {
+            string contextFile = Path.Combine(_dir, "context.json");
+            WriteContext(contextFile, FullContext);
+            string rules = Rules("another-ehr").TrimEnd('}') + @", ""EHRiConfig"": { ""EHRiProcessName"": ""ehrchart"",
+                ""AdapterConfig"": { ""AdapterName"": ""ehrchart"", ""Setup"": { ""ServiceDescriptor"": " + JsonConvert.ToString(contextFile) + @" } } } }";
+            var inspector = new ApplicationInspector();
+
+            Assert.True(inspector.InitializeEx(new ApplicationInspectorConfig { AppInspectorRules = rules }));
+            Assert.True(inspector.EHRiInitialized);
+            Assert.True(inspector.EhriEnabled);
         }
 
         [Fact]
