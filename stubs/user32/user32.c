@@ -8,8 +8,6 @@
  * Built by the ClientServices project: gcc -shared -fPIC user32.c -lX11 -lXRes -o libuser32.so
  */
 #include <X11/Xlib.h>
-#include <X11/Xatom.h>
-#include <X11/Xutil.h>
 #include <X11/extensions/XRes.h>
 #include <string.h>
 
@@ -30,18 +28,25 @@ static Display *open_display(void)
     return display;
 }
 
-/* Reads a property of the first window from w upwards that has it; returns 0 when none does. */
-static unsigned long read_property(Display *d, Window w, Atom property, Atom *type,
-                                   unsigned char **data)
+/* Reads the named property of the first window from hwnd upwards that has it; returns 0 when
+   none does, or when there is no display or handle. */
+static unsigned long read_property(int hwnd, const char *name, unsigned char **data)
 {
-    XErrorHandler previous = XSetErrorHandler(on_error);
+    Display *d = open_display();
+    Window w = (Window)hwnd;
     unsigned long count = 0;
+    *data = NULL;
+    if (!d || !w)
+        return 0;
+    Atom property = XInternAtom(d, name, False);
+    XErrorHandler previous = XSetErrorHandler(on_error);
     failed = 0;
     while (w && !count) {
+        Atom type;
         int format;
         unsigned long after;
         *data = NULL;
-        int status = XGetWindowProperty(d, w, property, 0, 4096, False, AnyPropertyType, type,
+        int status = XGetWindowProperty(d, w, property, 0, 4096, False, AnyPropertyType, &type,
                                         &format, &count, &after, data);
         XSync(d, False);
         if (failed || status != Success)
@@ -98,14 +103,13 @@ static int copy_text(const char *text, size_t length, char *buffer, int size)
 unsigned int GetWindowThreadProcessId(int hwnd, int *process_id)
 {
     Display *d = open_display();
-    Atom type;
     unsigned char *data;
     int pid = 0;
     if (process_id)
         *process_id = 0;
     if (!d || !hwnd || !window_exists(d, (Window)hwnd))
         return 0;
-    if (read_property(d, (Window)hwnd, XInternAtom(d, "_NET_WM_PID", False), &type, &data)) {
+    if (read_property(hwnd, "_NET_WM_PID", &data)) {
         pid = (int)*(unsigned long *)data;
         XFree(data);
     } else {
@@ -133,14 +137,9 @@ unsigned int GetWindowThreadProcessId(int hwnd, int *process_id)
 /* WM_CLASS holds the instance name and the class name; the class name is the second. */
 int GetClassName(int hwnd, char *buffer, int size)
 {
-    Display *d = open_display();
-    Atom type;
     unsigned char *data;
-    unsigned long count;
+    unsigned long count = read_property(hwnd, "WM_CLASS", &data);
     int length = 0;
-    if (!d || !hwnd)
-        return 0;
-    count = read_property(d, (Window)hwnd, XA_WM_CLASS, &type, &data);
     if (count) {
         size_t first = strnlen((char *)data, count);
         const char *name = first + 1 < count ? (char *)data + first + 1 : (char *)data;
@@ -152,16 +151,11 @@ int GetClassName(int hwnd, char *buffer, int size)
 
 int GetWindowText(int hwnd, char *buffer, int size)
 {
-    Display *d = open_display();
-    Atom type;
     unsigned char *data;
-    unsigned long count;
+    unsigned long count = read_property(hwnd, "_NET_WM_NAME", &data);
     int length = 0;
-    if (!d || !hwnd)
-        return 0;
-    count = read_property(d, (Window)hwnd, XInternAtom(d, "_NET_WM_NAME", False), &type, &data);
     if (!count)
-        count = read_property(d, (Window)hwnd, XA_WM_NAME, &type, &data);
+        count = read_property(hwnd, "WM_NAME", &data);
     if (count) {
         length = copy_text((char *)data, count, buffer, size);
         XFree(data);
