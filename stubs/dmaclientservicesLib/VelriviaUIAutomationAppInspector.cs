@@ -1,7 +1,7 @@
 // Stand-in for dmaclientservicesLib's UI-automation application inspector (a native COM library
 // that cannot be had here); compiled into the ClientServices assembly from stubs/.
-// It reads a window's process, class name and text through user32, and takes the patient fields
-// from the text with the rules' regular expressions. Rules format (README):
+// It reads a window's process and class name through Win32 and its text through user32, and
+// takes the patient fields from the text with the rules' regular expressions. Rules format (README):
 // { "PCC": { "EHRs": [ { "appinfo": { "process": "<process name>" },
 //                        "paths": { "MRN": "<regex>", "VisitID": "<regex>", "Facility": "<regex>",
 //                                   "PatientFirstName": "<regex>", "PatientLastName": "<regex>" } } ] } }
@@ -19,12 +19,6 @@ namespace dmaclientservicesLib
 {
     internal class VelriviaUIAutomationAppInspector : IVelriviaUIAutomationAppInspector
     {
-        [DllImport("user32")]
-        private static extern uint GetWindowThreadProcessId(int hWnd, out int lpdwProcessId);
-
-        [DllImport("user32", CharSet = CharSet.Ansi)]
-        private static extern int GetClassName(int hWnd, StringBuilder lpClassName, int nMaxCount);
-
         [DllImport("user32", CharSet = CharSet.Ansi)]
         private static extern int GetWindowText(int hWnd, StringBuilder lpString, int nMaxCount);
 
@@ -52,13 +46,11 @@ namespace dmaclientservicesLib
         {
             int processId;
             var text = new StringBuilder(4096);
-            var className = new StringBuilder(1024);
-            GetWindowThreadProcessId(hWnd.ToInt32(), out processId);
-            GetClassName(hWnd.ToInt32(), className, className.Capacity);
+            Win32.GetWindowProcessID(hWnd.ToInt32(), out processId);
             GetWindowText(hWnd.ToInt32(), text, text.Capacity);
 
             ProcessName = processId == 0 ? string.Empty : Process.GetProcessById(processId).ProcessName;
-            ClassName = className.ToString();
+            ClassName = Win32.GetClassName(hWnd.ToInt32());
             _text = text.ToString();
             _entry = _rules?.SelectToken("PCC.EHRs").FirstOrDefault(e => string.Equals(
                 (string)e.SelectToken("appinfo.process"), ProcessName, StringComparison.OrdinalIgnoreCase));
