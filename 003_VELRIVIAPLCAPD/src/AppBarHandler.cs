@@ -103,20 +103,16 @@ namespace VELRIVIA.PL.CAPD
 
         public IntPtr WndProc(IntPtr hwnd, int msg, IntPtr wParam, IntPtr lParam, ref bool handled)
         {
-            APPBARDATA data = NewData();
             if (msg == _callbackMessage)
             {
                 if (wParam.ToInt32() == ABN_POSCHANGED)
                     SetPosition();
                 handled = true;
             }
-            else if (msg == WM_ACTIVATE)
+            else if (msg == WM_ACTIVATE || msg == WM_WINDOWPOSCHANGED)
             {
-                SHAppBarMessage(ABM_ACTIVATE, ref data);
-            }
-            else if (msg == WM_WINDOWPOSCHANGED)
-            {
-                SHAppBarMessage(ABM_WINDOWPOSCHANGED, ref data);
+                APPBARDATA data = NewData();
+                SHAppBarMessage(msg == WM_ACTIVATE ? ABM_ACTIVATE : ABM_WINDOWPOSCHANGED, ref data);
             }
             return IntPtr.Zero;
         }
@@ -140,19 +136,24 @@ namespace VELRIVIA.PL.CAPD
             APPBARDATA data = NewData();
             data.uEdge = AppBarCurrentLocation == ScreenEdge.Left ? ABE_LEFT : ABE_RIGHT;
             data.rc = new RECT { left = _workArea.Left, top = _workArea.Top, right = _workArea.Right, bottom = _workArea.Bottom };
-            if (data.uEdge == ABE_LEFT)
-                data.rc.right = data.rc.left + width;
-            else
-                data.rc.left = data.rc.right - width;
-
+            NarrowToEdge(ref data, width);
+            // The shell may move the strip's edges away from space other app bars hold.
             SHAppBarMessage(ABM_QUERYPOS, ref data);
-            if (data.uEdge == ABE_LEFT)
-                data.rc.right = data.rc.left + width;
-            else
-                data.rc.left = data.rc.right - width;
+            NarrowToEdge(ref data, width);
             SHAppBarMessage(ABM_SETPOS, ref data);
 
             MoveWindow(_hwnd, data.rc.left, data.rc.top, data.rc.right - data.rc.left, data.rc.bottom - data.rc.top, true);
+        }
+
+        /// <summary>
+        /// Makes the rectangle the strip of the given width along its docking edge.
+        /// </summary>
+        private static void NarrowToEdge(ref APPBARDATA data, int width)
+        {
+            if (data.uEdge == ABE_LEFT)
+                data.rc.right = data.rc.left + width;
+            else
+                data.rc.left = data.rc.right - width;
         }
     }
 }
