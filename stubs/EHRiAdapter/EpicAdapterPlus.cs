@@ -44,9 +44,20 @@ namespace Nuance.EHRi.Adapters.Epic
         {
             get
             {
-                Process process = Process.GetProcesses().FirstOrDefault(p =>
-                    string.Equals(p.ProcessName, _config.AdapterName, StringComparison.OrdinalIgnoreCase));
-                return new AdapterInfo { Process = process };
+                return new AdapterInfo { Process = Process.GetProcesses().FirstOrDefault(IsAdapterProcess) };
+            }
+        }
+
+        private bool IsAdapterProcess(Process process)
+        {
+            try
+            {
+                return string.Equals(process.ProcessName, _config.AdapterName, StringComparison.OrdinalIgnoreCase);
+            }
+            catch (InvalidOperationException)
+            {
+                // The process exited after the list was taken.
+                return false;
             }
         }
 
