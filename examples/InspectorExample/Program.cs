@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
-using Newtonsoft.Json.Linq;
 using VELRIVIA.BLL.ClientServices;
 
 namespace InspectorExample
@@ -33,15 +32,12 @@ namespace InspectorExample
                 return 1;
             }
 
-            // Where the rules configure EHRi, wait for the adapter's first context.
-            if (JObject.Parse(rules, new JsonLoadSettings { CommentHandling = CommentHandling.Ignore })["EHRiConfig"] != null)
+            // Where EHRi is initialized, wait for the adapter's first context.
+            var waited = Stopwatch.StartNew();
+            while (inspector.EHRiInitialized && !inspector.EhriEnabled && waited.Elapsed < TimeSpan.FromSeconds(10))
             {
-                var waited = Stopwatch.StartNew();
-                while (!inspector.EhriEnabled && waited.Elapsed < TimeSpan.FromSeconds(10))
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(50);
-                }
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
             }
 
             inspector.InspectApplication(window.Handle);
