@@ -1164,6 +1164,18 @@ namespace VELRIVIA.BLL.ClientServices
                         }
                         throw;
                     }
+                    finally
+                    {
+                        // An adapter whose setup failed is unhooked and dropped, so it raises no
+                        // events into this instance after the fallback or a later one replaces it.
+                        if (!retVal && _ehriAdapter != null)
+                        {
+                            _ehriAdapter.Log -= onLogMessage;
+                            _ehriAdapter.ContextChange -= OnContextChange;
+                            _ehriAdapter.AsyncError -= OnAsyncError;
+                            _ehriAdapter = null;
+                        }
+                    }
                 }
                 else
                 {

@@ -1168,9 +1168,10 @@ namespace VELRIVIA.PL.CAPD
             var appBar = this.AppBarHandler;
             if (appBar != null)
             {
-                // Any of these differences leads into the hide sequence: the app bar is inactive,
-                // its primary-monitor mode differs from the window's, or it sits on an edge.
-                if (!appBar.AppBarIsActive || appBar.UsePrimaryMonitorOnly != UsePrimaryMonitorOnly || appBar.AppBarCurrentLocation != ScreenEdge.None)
+                // Any of these leads into the hide sequence: the window is not hidden yet, the app
+                // bar is inactive, its primary-monitor mode differs from the window's, or it sits
+                // on an edge.
+                if (!this.HiddenMode || !appBar.AppBarIsActive || appBar.UsePrimaryMonitorOnly != UsePrimaryMonitorOnly || appBar.AppBarCurrentLocation != ScreenEdge.None)
                 {
                     appBar.DeactivateAppBar();
                     appBar.UsePrimaryMonitorOnly = UsePrimaryMonitorOnly;
@@ -1276,15 +1277,15 @@ namespace VELRIVIA.PL.CAPD
                         {
                             if (CurrentScreenEdge == ScreenEdge.Left)
                             {
-                                this.Top = 0;
-                                this.Left = 0;
+                                this.Top = currentscreen.WorkingArea.Top;
+                                this.Left = currentscreen.WorkingArea.Left;
                                 this.Height = currentscreen.WorkingArea.Height;
                             }
                             else if (CurrentScreenEdge == ScreenEdge.Right)
                             {
-                                this.Top = 0;
+                                this.Top = currentscreen.WorkingArea.Top;
                                 this.Left = (currentscreen.WorkingArea.Right - this.Width);
-                                this.Height = SystemParameters.WorkArea.Height;
+                                this.Height = currentscreen.WorkingArea.Height;
                             }
                         }
                     }
