@@ -33,7 +33,7 @@ namespace VELRIVIA.BLL.ClientServices
         /// Holds the adapter config while initialization waits for a matching process. It is
         /// non-null only while _isEHRiInitializationDelayed is true.
         /// </summary>
-        private dynamic _cashedEhriConfig = null;
+        private dynamic _cachedEhriConfig = null;
         private bool _isEHRiInitializationDelayed = false;
 
         private bool _isAppInspectorInitialized = false;
@@ -176,7 +176,7 @@ namespace VELRIVIA.BLL.ClientServices
 
                     _isAppInspectorInitialized = false;
                     _isEHRiInitialized = false;
-                    _cashedEhriConfig = null;
+                    _cachedEhriConfig = null;
                     _isEHRiInitializationDelayed = false;
                     //Compatibility check if an existing application still calls the deprecated Initialize function
                     if (config == null)
@@ -372,11 +372,11 @@ namespace VELRIVIA.BLL.ClientServices
                 // Overwrites the generic start name in the cached config with the window's real
                 // process name. TryInitializeEHRiAdapter then takes its normal path and finds one
                 // matching process. Note that the call clears the cache again before it tries.
-                _cashedEhriConfig.AdapterName = epicProcessName;
+                _cachedEhriConfig.AdapterName = epicProcessName;
                 // On success, _isEHRiInitialized is set here, but _ehriEnabled stays false.
                 // getPatientContextFromEHRi keeps returning false until OnContextChange reports a
                 // patient or visit.
-                if (TryInitializeEHRiAdapter(_cashedEhriConfig, epicProcessName))
+                if (TryInitializeEHRiAdapter(_cachedEhriConfig, epicProcessName))
                 {
                     _isEHRiInitialized = true;
                     int waitTimeMilliseconds = 3000;
@@ -1024,7 +1024,7 @@ namespace VELRIVIA.BLL.ClientServices
 
             // Clears any earlier delayed state before this attempt is judged. Every return path
             // except the delayed one leaves the cache null and the flag false.
-            _cashedEhriConfig = null;
+            _cachedEhriConfig = null;
             _isEHRiInitializationDelayed = false;
 
             List<Process> runningProcessesList = GetRunningEHRProcesses(adapterName);
@@ -1073,7 +1073,7 @@ namespace VELRIVIA.BLL.ClientServices
             {
                 // This cached object is what HandleDelayedEHRiInitialization later changes and
                 // passes back in. It must stay non-null while the delayed flag is set.
-                _cashedEhriConfig = ehriConfig;
+                _cachedEhriConfig = ehriConfig;
                 _isEHRiInitializationDelayed = true;
 
                 VELRIVIALogger.GetInstance().Info(_moduleName, _className,
