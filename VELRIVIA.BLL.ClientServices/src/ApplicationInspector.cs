@@ -666,7 +666,7 @@ namespace VELRIVIA.BLL.ClientServices
                 {
                     // Converts the id whatever its boxed numeric type is. A value out of int range
                     // throws, and the caller's catch logs it as an EHRi failure.
-                    var convertedId = DynamicConvert(idValue, ((int)0).GetType());
+                    var convertedId = DynamicConvert(idValue, typeof(int));
                     if (convertedId != null)
                     {
                         processId = convertedId;
@@ -1254,11 +1254,11 @@ namespace VELRIVIA.BLL.ClientServices
 
                     VELRIVIALogger.GetInstance().InfoFormat(_moduleName, _className, false,
                         "EHRi settings- AdapterName: '{0}' EnvironmentID: '{1}' ServiceDescriptor: '{2}'",
-                        ehriSettings.AdapterName, ehriSettings.EnvironmentID, ehriSettings.ServiceDescriptor); ;
+                        ehriSettings.AdapterName, ehriSettings.EnvironmentID, ehriSettings.ServiceDescriptor);
 
-                    // ehriSettings is known to be non-null here. The app name is the configured
-                    // adapter name, which may be the generic start name until a process is found.
-                    var ehriAppName = ehriSettings != null ? ehriSettings.AdapterName : string.Empty;
+                    // The app name is the configured adapter name, which may be the generic start
+                    // name until a process is found.
+                    var ehriAppName = ehriSettings.AdapterName;
 
                     //use this to inspect EHRiSettings
                     ehriSettings.InspectProperties();
@@ -1400,8 +1400,7 @@ namespace VELRIVIA.BLL.ClientServices
 
         private void onLogMessage(object sender, AdapterLogEventArgs e)
         {
-            var Message = JsonConvert.SerializeObject(e);
-            VELRIVIALogger.GetInstance().Info(_moduleName, _className, "EHRi: " + Message, true);
+            VELRIVIALogger.GetInstance().Info(_moduleName, _className, "EHRi: " + JsonConvert.SerializeObject(e), true);
         }
 
         private void OnContextChange(object sender, EhrContextEventArgs e)
@@ -1561,7 +1560,7 @@ namespace VELRIVIA.BLL.ClientServices
         private string _emptyPCConfig = string.Join(Environment.NewLine,
             new string[]{
         "{",
-        $"  \"PCC\": {{",
+        "  \"PCC\": {",
         "    \"EHRs\": [",
         "    ]",
         "  }",

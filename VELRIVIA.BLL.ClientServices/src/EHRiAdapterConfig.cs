@@ -44,8 +44,7 @@ namespace VELRIVIA.BLL.ClientServices
             // never checked.
             if (!isValidInput)
             { 
-                VELRIVIALogger instance = VELRIVIALogger.GetInstance();
-                instance.Warn(GetType().Module.ToString(), GetType().Name, validationErrors);
+                VELRIVIALogger.GetInstance().Warn(GetType().Module.ToString(), GetType().Name, validationErrors);
             }
 
             return isValidInput;

@@ -10,8 +10,7 @@ namespace VELRIVIA.BLL.ClientServices
         /// <returns>Returns true if PHI is being logged</returns>
         public static bool IsPHIBeingLogged()
         {
-            VELRIVIALogger logger = VELRIVIALogger.GetInstance();
-            return logger.IsPHIBeingLogged();
+            return VELRIVIALogger.GetInstance().IsPHIBeingLogged();
         }
     }
 }
