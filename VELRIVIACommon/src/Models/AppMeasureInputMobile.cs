@@ -2,7 +2,6 @@ using VELRIVIA.Common.Interfaces;
 using Newtonsoft.Json;
 using SQLite;
 using System;
-using System.Diagnostics;
 
 namespace VELRIVIA.Common.Models
 {
@@ -17,19 +16,11 @@ namespace VELRIVIA.Common.Models
 
 
         /// <summary>
-        /// The default date means the input date has not been set.
-        /// </summary>
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private DateTimeOffset inputDate = default(DateTimeOffset);
-        /// <summary>
-        /// Not stored by SQLite; virtual so a subclass can map it.
+        /// The default date means the input date has not been set. Not stored by SQLite; virtual
+        /// so a subclass can map it.
         /// </summary>
         [Ignore]
-        public virtual DateTimeOffset InputDate
-        {
-            get => inputDate;
-            set => inputDate = value;
-        }
+        public virtual DateTimeOffset InputDate { get; set; }
 
         public string MeasureId { get; set; }
 

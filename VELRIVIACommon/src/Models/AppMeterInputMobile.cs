@@ -2,7 +2,6 @@ using VELRIVIA.Common.Interfaces;
 using Newtonsoft.Json;
 using SQLite;
 using System;
-using System.Diagnostics;
 
 namespace VELRIVIA.Common.Models
 {
@@ -17,19 +16,10 @@ namespace VELRIVIA.Common.Models
 
 
         /// <summary>
-        /// The backing field is hidden in the debugger; the default date means not set.
-        /// </summary>
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private DateTimeOffset inputDate = default(DateTimeOffset);
-        /// <summary>
-        /// Not stored by SQLite; virtual so a subclass can map it.
+        /// The default date means not set. Not stored by SQLite; virtual so a subclass can map it.
         /// </summary>
         [Ignore]
-        public virtual DateTimeOffset InputDate
-        {
-            get => inputDate;
-            set => inputDate = value;
-        }
+        public virtual DateTimeOffset InputDate { get; set; }
 
         public string MeterId { get; set; }
 

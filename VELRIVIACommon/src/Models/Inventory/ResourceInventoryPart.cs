@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using SQLite;
 
 namespace VELRIVIA.Common.Models.Inventory
@@ -23,26 +22,12 @@ namespace VELRIVIA.Common.Models.Inventory
         [PrimaryKey]
         public string Id { get; set; }
 
-        public decimal? ReadingQuantity
-        {
-            get { return readingQuantity; }
-            set { readingQuantity = value; }
-        }
+        public decimal? ReadingQuantity { get; set; }
 
         /// <summary>
         /// Left out of the table, so the date is lost on reload while the quantity is kept.
         /// </summary>
         [Ignore]
-        public virtual DateTimeOffset? ReadingDate
-        {
-            get { return readingDate; }
-            set { readingDate = value; }
-        }
-
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private decimal? readingQuantity = null;
-
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private DateTimeOffset? readingDate = null;
+        public virtual DateTimeOffset? ReadingDate { get; set; }
     }
 }
