@@ -5,7 +5,7 @@ namespace VELRIVIA.Common.Models
     /// <summary>
     /// App report job task over the task type.
     /// </summary>
-    public class AppWorkReportJobTaskMobile<WorkOrderJobTask> : AppWorkReportJobTasksMobileAbstract<WorkOrderJobTask>
+    public class AppWorkReportJobTaskMobile<TWorkOrderJobTask> : AppWorkReportJobTasksMobileAbstract<TWorkOrderJobTask>
     {
     }
 }

@@ -10,8 +10,8 @@ namespace VELRIVIA.Common.Models
     /// Abstract class for WorkOrderJobTasks. Contains mirage properties common to all application.
     /// Redefines the WorkOrderJobTask list.
     /// </summary>
-    /// <typeparam name="WorkOrderJobTask">Type of WorkOrderJobTask</typeparam>
-    public abstract class AppWorkReportJobTasksMobileAbstract<WorkOrderJobTask> : WorkOrderJob
+    /// <typeparam name="TWorkOrderJobTask">Type of WorkOrderJobTask</typeparam>
+    public abstract class AppWorkReportJobTasksMobileAbstract<TWorkOrderJobTask> : WorkOrderJob
     {
         #region Properties
 
@@ -19,7 +19,7 @@ namespace VELRIVIA.Common.Models
         /// List of tasks
         /// </summary>
         [Ignore]
-        public List<WorkOrderJobTask> Tasks { get; set; }
+        public List<TWorkOrderJobTask> Tasks { get; set; }
 
 		/// <summary>
 		/// Associated WR reference

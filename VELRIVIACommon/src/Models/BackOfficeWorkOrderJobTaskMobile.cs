@@ -5,7 +5,7 @@ namespace VELRIVIA.Common.Models
     /// <summary>
     /// Job task; the generic arguments only name the task and file types.
     /// </summary>
-    public class BackOfficeWorkOrderJobTaskMobile<WorkOrderJobTask, JobTaskFile> : BackOfficeWorkOrderJobTasksMobileAbstract<WorkOrderJobTask, JobTaskFile>
+    public class BackOfficeWorkOrderJobTaskMobile<TWorkOrderJobTask, TJobTaskFile> : BackOfficeWorkOrderJobTasksMobileAbstract<TWorkOrderJobTask, TJobTaskFile>
     {
     }
 }

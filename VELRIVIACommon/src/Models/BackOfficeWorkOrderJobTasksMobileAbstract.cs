@@ -10,9 +10,9 @@ namespace VELRIVIA.Common.Models
     /// Abstract class for WorkOrderJobTasks. Contains mirage properties common to all application.
     /// Redefines the WorkOrderJobTask and WorkOrderJobTaskFile lists.
     /// </summary>
-    /// <typeparam name="WorkOrderJobTask">Type of WorkOrderJobTask</typeparam>
-    /// <typeparam name="JobTaskFile">Type of JobTaskFile</typeparam>
-    public abstract class BackOfficeWorkOrderJobTasksMobileAbstract<WorkOrderJobTask, JobTaskFile> : WorkOrderJob
+    /// <typeparam name="TWorkOrderJobTask">Type of WorkOrderJobTask</typeparam>
+    /// <typeparam name="TJobTaskFile">Type of JobTaskFile</typeparam>
+    public abstract class BackOfficeWorkOrderJobTasksMobileAbstract<TWorkOrderJobTask, TJobTaskFile> : WorkOrderJob
     {
         #region Properties
 
@@ -20,14 +20,14 @@ namespace VELRIVIA.Common.Models
         /// List of tasks
         /// </summary>
         [Ignore]
-        public List<WorkOrderJobTask> Tasks { get; set; }
+        public List<TWorkOrderJobTask> Tasks { get; set; }
 
 
         /// <summary>
         /// List of Files
         /// </summary>
         [Ignore]
-        public List<JobTaskFile> Files { get; set; }
+        public List<TJobTaskFile> Files { get; set; }
 
 		/// <summary>
         /// Associated WO reference
