@@ -195,21 +195,21 @@ namespace VELRIVIA.PL.CAPD
             try
             {
                 //get the Env variable for sessionname
-                string winSeesionType = Environment.GetEnvironmentVariable("SESSIONNAME");
+                string winSessionType = Environment.GetEnvironmentVariable("SESSIONNAME");
 
                 //We are not able to get current session name.
-                if ((string.IsNullOrEmpty(winSeesionType) == true) || (winSeesionType.Length < 3))
+                if ((string.IsNullOrEmpty(winSessionType) == true) || (winSessionType.Length < 3))
                 {
-                    VELRIVIALogger.GetInstance().ErrorFormat(_moduleName, _className, "Cannot get current session name = '{0}'", winSeesionType);
+                    VELRIVIALogger.GetInstance().ErrorFormat(_moduleName, _className, "Cannot get current session name = '{0}'", winSessionType);
                 }
                 else
                 {
                     // Only the first three characters decide the type, for example "RDP-Tcp#5"
                     // gives "RDP" and "Console" gives "CON". The length check above keeps
                     // Substring(0, 3) from throwing on shorter values.
-                    winSeesionType = winSeesionType.ToUpper().Substring(0, 3);
+                    winSessionType = winSessionType.ToUpper().Substring(0, 3);
 
-                    switch (winSeesionType)
+                    switch (winSessionType)
                     {
                         case "CON":
                             sessionType = SessionType.Local;
@@ -321,9 +321,9 @@ namespace VELRIVIA.PL.CAPD
         /// <summary>
         /// Browse to the givel URL
         /// </summary>
-        public void Browse(string forntendURL)
+        public void Browse(string frontendURL)
         {
-            _frontendUrl = forntendURL;
+            _frontendUrl = frontendURL;
             try
             {
                 // Wiring happens only while _pageLoaded is false. That flag is set in
@@ -346,7 +346,7 @@ namespace VELRIVIA.PL.CAPD
                     _scriptHelper.eventResetWindowCharacteristics += ResetWindowCharacteristics;
                     _scriptHelper.eventAutoOpenVELRIVIAWindow += AutoOpenVELRIVIAWindow;
 
-                    _velriviaWeb.Navigate(new Uri(forntendURL));
+                    _velriviaWeb.Navigate(new Uri(frontendURL));
 
                     // This handler is attached after Navigate is called. It depends on Navigated
                     // being raised later, not inside the Navigate call.
@@ -489,7 +489,7 @@ namespace VELRIVIA.PL.CAPD
             {
                 if (true == _enableCapd)
                 {
-                    bool isMnualClick = (currentOperation == VELRIVIAOperation.Manual) ? true : false;
+                    bool isManualClick = (currentOperation == VELRIVIAOperation.Manual) ? true : false;
                     // This is a positional contract of 14 slots. The four nulls keep the
                     // manual-click flag at index 13 and the note text at index 7.
                     object[] parms = new object[14] {context.docId,
@@ -501,13 +501,13 @@ namespace VELRIVIA.PL.CAPD
                         context.patientContext.DocumentSource,
                         text,
                         context.patientContext.Author, null, null, null, null,
-                        isMnualClick};
+                        isManualClick};
 
                     // The false-flag trace carries only text length, document source and document
                     // id. Patient identifiers and the note text go only into the trace passing
                     // true.
                     VELRIVIALogger.GetInstance().TraceFormat(_moduleName, _className, false, "runAdvisor API is invoked. Text len: '{0}', DocSrc: '{1}', docId: '{2}' manualClick : {3}",
-                        text?.Length, context.patientContext.DocumentSource, context.docId, isMnualClick);
+                        text?.Length, context.patientContext.DocumentSource, context.docId, isManualClick);
 
                     VELRIVIALogger.GetInstance().TraceFormat(_moduleName, _className, true, "runAdvisor API is invoked, MRN: '{0}', VisitID: '{1}', Facility: '{2}', FN: '{3}', LN: '{4}', DocSrc: '{5}', docId: '{6}', Author : '{7}', text is : '{8}' manualClick : {9}",
                         context.patientContext.MRN,
@@ -519,12 +519,12 @@ namespace VELRIVIA.PL.CAPD
                         context.docId,
                         context.patientContext.Author,
                         text,
-                        isMnualClick);
+                        isManualClick);
 
                     _velriviaWeb.InvokeScript("runAdvisor", parms);
 
                     //scale up the window only on case of manual click from clinical reassessment
-                    if (isMnualClick)
+                    if (isManualClick)
                     {
                         // Minimums are restored only on a manual run, because a notification
                         // request may have lowered them to 1.
@@ -552,7 +552,7 @@ namespace VELRIVIA.PL.CAPD
                 {
                     // Here a manual click means the CAPDSetPatientContext operation, not
                     // VELRIVIAOperation.Manual as in RunAdvisor.
-                    bool isMnualClick = (currentOperation == VELRIVIAOperation.CAPDSetPatientContext) ? true : false;
+                    bool isManualClick = (currentOperation == VELRIVIAOperation.CAPDSetPatientContext) ? true : false;
 
                     // This is a positional contract of 10 slots. The null at index 8 keeps the
                     // manual-click flag at index 9.
@@ -563,10 +563,10 @@ namespace VELRIVIA.PL.CAPD
                         context.patientContext.PatientFirstName,
                         context.patientContext.PatientLastName,
                         context.patientContext.DocumentSource,
-                        context.patientContext.Author, null, isMnualClick};
+                        context.patientContext.Author, null, isManualClick};
 
                     VELRIVIALogger.GetInstance().TraceFormat(_moduleName, _className, false, "SetPatientContext API is invoked. DocSrc: '{0}', docId: '{1} manualClick : {2}'", context.patientContext.DocumentSource,
-                        context.docId, isMnualClick);
+                        context.docId, isManualClick);
 
                     VELRIVIALogger.GetInstance().TraceFormat(_moduleName, _className, true, "SetPatientContext API is invoked, MRN: '{0}', VisitID: '{1}', Facility: '{2}', FN: '{3}', LN: '{4}', DocSrc: '{5}', docId: '{6}', Author : '{7}' manualClick : {8}",
                         context.patientContext.MRN,
@@ -577,12 +577,12 @@ namespace VELRIVIA.PL.CAPD
                         context.patientContext.DocumentSource,
                         context.docId,
                         context.patientContext.Author,
-                        isMnualClick);
+                        isManualClick);
 
                     _velriviaWeb.InvokeScript("setPatientContext", parms);
                     
                     //scale up the window only on case of manual click
-                    if (isMnualClick)
+                    if (isManualClick)
                     {
                         this.MinHeight = _windowMinHeight;
                         this.MinWidth = _windowMinWidth;
@@ -1071,7 +1071,7 @@ namespace VELRIVIA.PL.CAPD
         /// </summary>
         /// <param name="edge"></param>
         /// <param name="pmOnly"></param>
-         public void DockIfNotAlreadyDocked(ScreenEdge edge, bool pmOnly, System.Drawing.Rectangle currenScreentWorkArea)
+         public void DockIfNotAlreadyDocked(ScreenEdge edge, bool pmOnly, System.Drawing.Rectangle currentScreenWorkArea)
         {
             VELRIVIALogger.GetInstance().InfoFormat(_moduleName, _className, String.Format("BBB:: Trying to DockState: {0} ", edge));
             
@@ -1130,7 +1130,7 @@ namespace VELRIVIA.PL.CAPD
                     // required.
                     DockingAdvisorWindow( edge, pmOnly);
 
-                    if (!appBar.ActivateAppBar(edge, currenScreentWorkArea))
+                    if (!appBar.ActivateAppBar(edge, currentScreenWorkArea))
                     {
                         VELRIVIALogger.GetInstance().InfoFormat(_moduleName, _className, "Activate AppBar failed, Edge: {0},  {1}", edge, CurrentSessionType);
                         // When app bar registration fails, Citrix and unknown sessions get the
@@ -1140,18 +1140,18 @@ namespace VELRIVIA.PL.CAPD
                         {
                             if (edge == ScreenEdge.Left)
                             {
-                                this.Top = currenScreentWorkArea.Top;
-                                this.Left = currenScreentWorkArea.Left;
-                                this.Height = currenScreentWorkArea.Height;
+                                this.Top = currentScreenWorkArea.Top;
+                                this.Left = currentScreenWorkArea.Left;
+                                this.Height = currentScreenWorkArea.Height;
                                 VELRIVIALogger.GetInstance().InfoFormat(_moduleName, _className, String.Format("In CITRIX:: Dock left:: {0} => Left: {1} Top :{2}", edge, this.Left, Top));
                             }
                             else if (edge == ScreenEdge.Right)
                             {
-                                this.Top = currenScreentWorkArea.Top;
+                                this.Top = currentScreenWorkArea.Top;
                                 // The right edge of the window is aligned with the right edge of
                                 // the work area. Example: right 1920 and width 460 give Left 1460.
-                                this.Left = (currenScreentWorkArea.Right - this.Width);
-                                this.Height = currenScreentWorkArea.Height;
+                                this.Left = (currentScreenWorkArea.Right - this.Width);
+                                this.Height = currentScreenWorkArea.Height;
                                 VELRIVIALogger.GetInstance().InfoFormat(_moduleName, _className, String.Format("In CITRIX:: Dock Right:: {0} => Left: {1} Top :{2}", edge, this.Left, Top));
                             }
                             VELRIVIALogger.GetInstance().InfoFormat(_moduleName, _className, String.Format("In CITRIX:: After docking window to {0} => Left: {1} Top :{2}", edge, this.Left, Top)+ String.Format("Width : {0} Height : {1}", this.Width, this.Height));
