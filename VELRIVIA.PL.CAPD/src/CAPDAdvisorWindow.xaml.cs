@@ -149,7 +149,7 @@ namespace VELRIVIA.PL.CAPD
 
             // The monitor count is sampled once at construction and is not refreshed when displays
             // change.
-            ExtendedWindows = (System.Windows.Forms.SystemInformation.MonitorCount < 2) ? false : true;
+            ExtendedWindows = System.Windows.Forms.SystemInformation.MonitorCount >= 2;
             AutomationProperties.SetAutomationId(this, "dmAdvisor");
             VELRIVIALogger.GetInstance().InfoFormat(_moduleName, _className, "Current session type: {0}, Extended Windows: {1}", _currentSessionType, ExtendedWindows);
 
@@ -489,7 +489,7 @@ namespace VELRIVIA.PL.CAPD
             {
                 if (true == _enableCapd)
                 {
-                    bool isManualClick = (currentOperation == VELRIVIAOperation.Manual) ? true : false;
+                    bool isManualClick = currentOperation == VELRIVIAOperation.Manual;
                     // This is a positional contract of 14 slots. The four nulls keep the
                     // manual-click flag at index 13 and the note text at index 7.
                     object[] parms = new object[14] {context.docId,
@@ -552,7 +552,7 @@ namespace VELRIVIA.PL.CAPD
                 {
                     // Here a manual click means the CAPDSetPatientContext operation, not
                     // VELRIVIAOperation.Manual as in RunAdvisor.
-                    bool isManualClick = (currentOperation == VELRIVIAOperation.CAPDSetPatientContext) ? true : false;
+                    bool isManualClick = currentOperation == VELRIVIAOperation.CAPDSetPatientContext;
 
                     // This is a positional contract of 10 slots. The null at index 8 keeps the
                     // manual-click flag at index 9.
@@ -1098,14 +1098,12 @@ namespace VELRIVIA.PL.CAPD
 
             if (appBar != null)
             {
-                bool bDotPMonly = pmOnly;
-
                 // The app bar is torn down and re-registered only when it is inactive, its monitor
                 // mode differs, or its edge differs. Otherwise nothing here runs.
-                if (!appBar.AppBarIsActive || appBar.UsePrimaryMonitorOnly != bDotPMonly || appBar.AppBarCurrentLocation != edge)
+                if (!appBar.AppBarIsActive || appBar.UsePrimaryMonitorOnly != pmOnly || appBar.AppBarCurrentLocation != edge)
                 {
                     appBar.DeactivateAppBar();
-                    appBar.UsePrimaryMonitorOnly = bDotPMonly;
+                    appBar.UsePrimaryMonitorOnly = pmOnly;
                     this.WindowStyle = System.Windows.WindowStyle.None;
                     this.WindowState = System.Windows.WindowState.Normal;
 
@@ -1118,7 +1116,7 @@ namespace VELRIVIA.PL.CAPD
                     }
                     
                     UsePrimaryMonitorOnly = pmOnly;
-                    SetDocIcons(bDotPMonly);
+                    SetDocIcons(pmOnly);
 
                     SetDockingVisibility();
 
