@@ -1712,16 +1712,16 @@ namespace VELRIVIA.PL.CAPD
                             // pointer at X 25 gives offset 20, so Left moves right by 20 and a
                             // 500-wide window becomes 480.
                             width -= 5;
-                            bool checkw = true;
+                            bool applyResize = true;
                             if (width >= 0)
                             { // when trying to avoid windows restriction
                                 // Only a shrinking drag (offset ≥ 0) is checked against MinWidth.
                                 // It is refused when the result would be at or below the minimum;
                                 // a growing drag is always applied.
                                 if (mainWindow.Width - width <= this.MinWidth)
-                                    checkw = false;
+                                    applyResize = false;
                             }
-                            if (checkw == true)
+                            if (applyResize == true)
                             {
                                 mainWindow.Left += width;
                                 width = mainWindow.Width - width;
@@ -1750,13 +1750,13 @@ namespace VELRIVIA.PL.CAPD
                             // reduces Height, and it is refused when the height would reach
                             // MinHeight or less.
                             height -= 5;
-                            bool checkw = true;
+                            bool applyResize = true;
                             if (height >= 0)
                             {
                                 if (mainWindow.Height - height <= this.MinHeight)
-                                    checkw = false;
+                                    applyResize = false;
                             }
-                            if (checkw == true)
+                            if (applyResize == true)
                             {
                                 mainWindow.Top += height;
                                 height = mainWindow.Height - height;
