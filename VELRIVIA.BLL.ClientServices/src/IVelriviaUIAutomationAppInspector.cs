@@ -33,7 +33,7 @@ namespace VELRIVIA.BLL.ClientServices
         string MRN { get; }
         string VisitID { get; }
         string Facility { get; }
-        string get_PatientName();
+        string PatientName { get; }
         string PatientFirstName { get; }
         string PatientLastName { get; }
         /// <summary>

@@ -74,9 +74,9 @@ namespace dmaclientservicesLib
             return _entry != null;
         }
 
-        public string get_PatientName()
+        public string PatientName
         {
-            return string.Join(" ", new[] { PatientFirstName, PatientLastName }.Where(n => !string.IsNullOrEmpty(n)));
+            get { return string.Join(" ", new[] { PatientFirstName, PatientLastName }.Where(n => !string.IsNullOrEmpty(n))); }
         }
 
         /// <summary>
